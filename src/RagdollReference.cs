@@ -29,8 +29,7 @@ public class RagdollReference : MonoBehaviour {
 	}
 	
 	public void ActivateVehicleRigidbody(){
-		Rigidbody[] bodies = vehicleRigidbodies;
-		foreach(Rigidbody r in bodies){
+		foreach(Rigidbody r in vehicleRigidbodies){
 			r.isKinematic = false;
 			r.rigidbody.velocity = Vector3.zero;
 			// Stops the body, then gives it an upward impulse of 200 so every vehicle part bounces

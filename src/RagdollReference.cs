@@ -31,7 +31,7 @@ public class RagdollReference : MonoBehaviour {
 	public void ActivateVehicleRigidbody(){
 		foreach(Rigidbody r in vehicleRigidbodies){
 			r.isKinematic = false;
-			r.rigidbody.velocity = Vector3.zero;
+			r.velocity = Vector3.zero;
 			// Stops the body, then gives it an upward impulse of 200 so every vehicle part bounces
 			// from rest.
 			r.AddForce(0,200,0,ForceMode.Impulse);

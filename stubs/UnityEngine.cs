@@ -43,7 +43,6 @@ namespace UnityEngine {
 	public class Rigidbody : Component {
 		public bool isKinematic;
 		public Vector3 velocity;
-		public Rigidbody(){ rigidbody = this; }
 		// Mass 1: the impulse is the change of velocity.
 		public void AddForce(float x, float y, float z, ForceMode mode){ velocity.x += x; velocity.y += y; velocity.z += z; }
 	}
